@@ -118,9 +118,18 @@ namespace TaxManager.WinForms.Installer
                 if (!Directory.Exists(Path.GetDirectoryName(address)))
                     Directory.CreateDirectory(Path.GetDirectoryName(address));
                 FileStream fs = File.Create(address);
-
-                fs.Write(memoryString, 0, memoryString.Length);
-                fs.Dispose();
+                try
+                {
+                    fs.Write(memoryString, 0, memoryString.Length);
+                    fs.Dispose();
+                }
+                catch
+                {
+                    // Later starts skip a file that exists, so a partly written one is removed.
+                    fs.Dispose();
+                    File.Delete(address);
+                    throw;
+                }
 
 
             }
