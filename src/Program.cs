@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using TaxManager.WinForms.Installer.Properties;
@@ -70,7 +69,7 @@ namespace TaxManager.WinForms.Installer
 
                 // GraphicsUnit.Pixel and the size only matter for constructing the Font; the check
                 // uses its family name alone.
-                using (Font testFont = new Font(fontName, fontSize, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel))
+                using (Font testFont = new Font(fontName, fontSize, FontStyle.Regular, GraphicsUnit.Pixel))
 
                 {
 
