@@ -109,7 +109,7 @@ namespace TaxManager.WinForms.Installer
             string CurrentSharePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "TaxManager");
             return CurrentSharePath;
         }
-        private static void MakeFont(string address, byte[] memoryString)
+        private static void MakeFont(string address, byte[] fontBytes)
         {
             if (!File.Exists(address))
             {
@@ -119,7 +119,7 @@ namespace TaxManager.WinForms.Installer
                 FileStream fs = File.Create(address);
                 try
                 {
-                    fs.Write(memoryString, 0, memoryString.Length);
+                    fs.Write(fontBytes, 0, fontBytes.Length);
                     fs.Dispose();
                 }
                 catch
