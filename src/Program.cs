@@ -106,8 +106,7 @@ namespace TaxManager.WinForms.Installer
         }
         public static string GetAppDirectory()
         {
-            string CurrentSharePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "TaxManager");
-            return CurrentSharePath;
+            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "TaxManager");
         }
         private static void MakeFont(string address, byte[] fontBytes)
         {
